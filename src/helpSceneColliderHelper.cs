@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the help scene: time stays frozen until a tap, then every bridge flips once and time runs
-/// until a trigger fires.
+/// until a trigger fires; a tap then loads the level.
 /// </summary>
 public class helpSceneColliderHelper : MonoBehaviour {
 	private GameObject tapToCloseImg;
@@ -31,8 +31,8 @@ public class helpSceneColliderHelper : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (Input.GetMouseButtonDown(0)) {			
-			// A tap only restarts time while it is stopped; taps during motion are ignored here.
-			if (Time.timeScale == 0f) {
+			// Only the first tap, on the welcome image, starts time; taps during motion are ignored here.
+			if (Time.timeScale == 0f && welcomeHelpImg.renderer.enabled == true) {
 				tapToCloseImg.renderer.enabled = false;
 				welcomeHelpImg.renderer.enabled = false;
 				Time.timeScale = 1f;
@@ -46,9 +46,8 @@ public class helpSceneColliderHelper : MonoBehaviour {
 				bridge3.transform.GetComponent<helpScenebridgeHelper> ().rotateBridges ();
 				bridge4.transform.GetComponent<helpScenebridgeHelper> ().rotateBridges ();
 			}
-			// The welcome image was just hidden above, so this only loads the level when the image
-			// is still shown.
-			if (welcomeHelpImg.renderer.enabled == true) {
+			// Once a trigger has shown the tap-to-close prompt, a tap loads the level.
+			if (tapToCloseImg.renderer.enabled == true) {
 				Application.LoadLevel ("level_01");
 			}
 		}

@@ -21,7 +21,7 @@ public class printCurrentScoreHelper : MonoBehaviour {
 	/// <summary>
 	/// Called on each tween update with the current value.
 	/// </summary>
-	void scoreCounter(int temp_score) {
+	void scoreCounter(float temp_score) {
 		guiText.text = "" + temp_score.ToString("0");
 	}		
 }

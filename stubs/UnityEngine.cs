@@ -81,13 +81,17 @@ namespace UnityEngine {
 			return copy;
 		}
 
-		// Calls the script's method of that name, private too, with the value converted to its parameter.
+		// Calls the script's method of that name, private too, with the value; as in the engine, a value
+		// of another type than the method takes is not converted, and the call fails.
 		internal void Call (string method, object value = null) {
 			var m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null || gone) return;
 			var p = m.GetParameters();
-			var args = p.Length == 0 ? null : new[] { p[0].ParameterType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, p[0].ParameterType) };
-			m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);
+			if (p.Length > 0 && !p[0].ParameterType.IsInstanceOfType(value)) {
+				Debug.LogError("Failed to call " + method + " of " + GetType().Name + " with " + value);
+				return;
+			}
+			m.Invoke(this, BindingFlags.DoNotWrapExceptions, null, p.Length == 0 ? null : new[] { value }, null);
 		}
 	}
 

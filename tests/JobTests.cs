@@ -90,6 +90,8 @@ public class JobTests {
 		Run("trigger helpCollider");
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(GameObject.Find("tapToCloseImg").renderer.enabled);
+		Run("tap");
+		Assert.Equal("level_01", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -226,7 +228,9 @@ public class JobTests {
 
 	[Fact]
 	public void A_tap_while_the_bridges_turn_is_dropped () {
-		Run("load helpScene", "tap", "wait 0.2", "trigger helpCollider", "tap", "wait 1");
+		Run("load helpScene", "tap", "wait 0.2", "tap");
+		Part<helpScenebridgeHelper>("bridges_0").rotateBridges();
+		Run("wait 1");
 		Assert.Equal(90, Turn("bridges_0"));
 	}
 
