@@ -28,7 +28,7 @@ public static class Program {
 				case "trigger": Engine.Trigger(Find(words[1])); break;
 				// The sheep, which these scripts don't hold, change lives and score.
 				case "lives": Find("gameManager").GetComponent<gameManagerHelper>().lives = int.Parse(words[1]); break;
-				case "score": gameManagerHelper.live = int.Parse(words[1]); break;
+				case "score": gameManagerHelper.score = int.Parse(words[1]); break;
 				case "answer":
 					var prompt = IOSRateUsPopUp.open ?? throw new ArgumentException("no rate prompt is open");
 					prompt.Answer(Enum.Parse<IOSDialogResult>(words[1]));

@@ -7,13 +7,13 @@ using UnityEngine;
 public class gameManagerHelper : MonoBehaviour {
 	public int lives = 20;
 	
-	public static int live;
+	public static int score;
 	
 	private bool dead = false;
 	
 	// Use this for initialization
 	void Start () {
-		live = 0;
+		score = 0;
 	}
 	
 	// Update is called once per frame
@@ -21,8 +21,8 @@ public class gameManagerHelper : MonoBehaviour {
 		if (lives < 0 && dead == false) {
 			dead = true;
 			PlayerPrefs.SetInt("game_count", PlayerPrefs.GetInt("game_count") + 1);
-			if (live > PlayerPrefs.GetInt("high_score")) {
-				PlayerPrefs.SetInt("high_score", live);
+			if (score > PlayerPrefs.GetInt("high_score")) {
+				PlayerPrefs.SetInt("high_score", score);
 			}
 		}
 	}

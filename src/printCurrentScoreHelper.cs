@@ -10,7 +10,7 @@ public class printCurrentScoreHelper : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		score = gameManagerHelper.live;
+		score = gameManagerHelper.score;
 		iTween.ValueTo(gameObject, iTween.Hash("from", 0, "to", score, "time", 3f, "onupdate", "scoreCounter"));
 	}
 	

@@ -25,7 +25,7 @@ public class shareIconHelper : MonoBehaviour {
 	void Start () {
 		SA_Singleton<AndroidTwitterManager>.instance.AuthenticateUser();
 		// The score is read once at start, so a later change is not shared.
-		score = gameManagerHelper.live;
+		score = gameManagerHelper.score;
 		scale = transform.localScale;
 	}
 	
