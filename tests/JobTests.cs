@@ -32,7 +32,7 @@ public class JobTests {
 	void Play (int score) => Run("load level_01", "tap pauseMenu", "score " + score, "lives -1", "wait 0.1");
 
 	[Fact]
-	public void J01_splash_connects_and_reaches_the_menu () {
+	public void Splash_connects_and_reaches_the_menu () {
 		Assert.Contains("Google Play: connect", Run("load splashScene", "wait 3.6"));
 		Assert.Equal(0, At("logoSheep").localScale.x);
 		Assert.Equal(2, At("logoBelleza").position.y, 3);
@@ -43,7 +43,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J02_menu_buttons_slide_in_and_the_star_turns () {
+	public void Menu_buttons_slide_in_and_the_star_turns () {
 		Run("load menuScene");
 		Assert.Equal(-4, At("playButton").position.y);
 		Assert.Equal(.4, At("helpButton").position.y, 3);
@@ -58,7 +58,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J03_play_slides_the_camera_down_into_the_level () {
+	public void Play_slides_the_camera_down_into_the_level () {
 		Run("load menuScene", "wait 1.5");
 		Assert.Contains("sound: click", Run("tap playButton", "wait 0.1"));
 		Assert.True(At("playButton").localScale.x > 1);
@@ -69,7 +69,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J04_help_button_opens_the_help_scene () {
+	public void Help_button_opens_the_help_scene () {
 		Run("load menuScene", "wait 1.5");
 		var help = At("helpButton");
 		Run("tap helpButton", "wait 0.3");
@@ -78,7 +78,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J05_help_scene_turns_each_bridge_by_its_direction_until_a_trigger () {
+	public void Help_scene_turns_each_bridge_by_its_direction_until_a_trigger () {
 		Run("load helpScene");
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(90, Turn("bridges_1"));
@@ -95,13 +95,13 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J06_rate_button_asks_for_the_rating_page () {
+	public void Rate_button_asks_for_the_rating_page () {
 		Run("load menuScene", "wait 1.5");
 		Assert.Contains("store: rating page", Run("tap rateButton", "wait 0.3"));
 	}
 
 	[Fact]
-	public void J07_rate_prompt_after_more_than_five_games () {
+	public void Rate_prompt_after_more_than_five_games () {
 		for (int i = 0; i < 6; i++) Play(1);
 		Assert.Contains("Like this game?", Run("load menuScene"));
 		Assert.Contains("store: rating page", Run("answer RATED"));
@@ -109,7 +109,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J08_leaders_buttons_open_leaderboard_and_achievements () {
+	public void Leaders_buttons_open_leaderboard_and_achievements () {
 		Run("load menuScene", "wait 1.5");
 		var output = Run("tap leaderboardButton", "wait 0.3", "tap achievementsButton", "wait 0.3");
 		Assert.Contains("Google Play: leaderboard UI", output);
@@ -117,7 +117,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J09_menu_shows_the_best_score () {
+	public void Menu_shows_the_best_score () {
 		Run("load menuScene");
 		Assert.Equal("best score 0", Part<GUIText>("bestScore").text);
 		Play(7);
@@ -126,7 +126,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J10_pause_then_resume_or_quit () {
+	public void Pause_then_resume_or_quit () {
 		Run("load level_01", "tap pauseMenu", "wait 0.5");
 		Assert.Contains("ads: interstitial at Pause", Run("tap pauseButton"));
 		Assert.NotNull(GameObject.Find("quitButton"));
@@ -144,7 +144,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J11_start_overlay_holds_time_until_tapped () {
+	public void Start_overlay_holds_time_until_tapped () {
 		Run("load level_01");
 		Assert.Equal(0, Time.timeScale);
 		Run("tap pauseMenu", "wait 0.1");
@@ -155,7 +155,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J12_life_bar_follows_lives_and_its_backdrop_pulses_below_six () {
+	public void Life_bar_follows_lives_and_its_backdrop_pulses_below_six () {
 		Run("load level_01", "tap pauseMenu", "lives 10", "wait 1");
 		var bar = At("lifeBar");
 		Assert.Equal(.25, bar.localScale.x, 4);
@@ -169,7 +169,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J13_music_plays_and_fades_once_the_game_is_lost () {
+	public void Music_plays_and_fades_once_the_game_is_lost () {
 		Run("load level_01", "tap pauseMenu");
 		var music = Part<AudioSource>("music");
 		Assert.Equal(.7, music.volume, 3);
@@ -180,7 +180,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J14_game_over_counts_up_shares_and_returns_to_the_menu () {
+	public void Game_over_counts_up_shares_and_returns_to_the_menu () {
 		Assert.Contains("Twitter: sign-in asked", Run("load level_01", "tap pauseMenu", "score 12", "load gameOverScene", "wait 0.5"));
 		Assert.InRange(int.Parse(Part<GUIText>("score").text), 1, 11);
 		var win = At("winIcon");
@@ -196,7 +196,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J15_clicks_sound_where_the_helper_stands_until_the_audio_switch_is_off () {
+	public void Clicks_sound_where_the_helper_stands_until_the_audio_switch_is_off () {
 		Run("load menuScene", "wait 1.5");
 		Assert.Contains("sound: click at (0, 0, 0)", Run("tap rateButton", "wait 0.3"));
 		var second = new GameObject("sound2");
